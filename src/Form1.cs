@@ -160,6 +160,10 @@ namespace FenroRex
                 };
                 sendThread.Start();
 
+                // Mono never raises DataReceived, so a thread calls the handler there instead.
+                if (Type.GetType("Mono.Runtime") != null)
+                    new Thread(ReceiveLoop) { IsBackground = true }.Start();
+
                 bConnect.Enabled = false;
                 bDisconnect.Enabled = true;
                 comboBoxPorts.Enabled = false;
@@ -305,7 +309,7 @@ namespace FenroRex
             string[] RxComBuff;
             try
             {
-                RxComBuff = serialPort1.ReadLine().Split(' ');
+                RxComBuff = serialPort1.ReadLine().TrimEnd('\r').Split(' ');
                 // Rozdelenie príchodzej spravy na podretazce
                 foreach (string str in RxComBuff)         // Rozdelenie podla ' '
                 {
@@ -313,7 +317,7 @@ namespace FenroRex
                     if (!str.Contains("server"))
                     {
                         // Starts a new log line before each bracketed section marker.
-                        string s = str.Replace("[", "\r" + "[");
+                        string s = str.Replace("[", "\r\n" + "[");
 
                         AppendColoredText(s + "\r\n", Color.Blue);
                     }
@@ -428,6 +432,27 @@ namespace FenroRex
             catch (Exception)
             {
                 ComPortError = 2;
+            }
+        }
+
+        /// <summary>
+        /// Calls the receive handler whenever bytes are waiting, for as long as the port is open.
+        /// </summary>
+        private void ReceiveLoop()
+        {
+            try
+            {
+                while (serialPort1.IsOpen)
+                {
+                    if (serialPort1.BytesToRead > 0)
+                        SerialPort1_DataReceived(serialPort1, null);
+                    else
+                        Thread.Sleep(10);
+                }
+            }
+            catch (Exception)
+            {
+                // The port was closed during a read
             }
         }
 
