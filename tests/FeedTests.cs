@@ -26,7 +26,8 @@ namespace FenroRex.Tests
         public override void Dispose()
         {
             base.Dispose();
-            line.Kill();
+            // socat removes its link when its input ends
+            line.StandardInput.Close();
             line.WaitForExit();
         }
 
@@ -37,7 +38,7 @@ namespace FenroRex.Tests
 
             Feed("[GSM]\nstat=zz;0\n");
             Assert.True(WaitFor(() => Status.StartsWith("Error connection. Try turning the device off")));
-            Assert.False(WaitFor(() => Status == "Connected", 900));
+            Assert.False(WaitFor(() => Status == "Connected", 1500));
             Assert.True(WaitFor(() => Status == "Connected", 3000));
         }
 
