@@ -19,7 +19,6 @@ def answer(command):
             name, _, value = field.partition("=")
             if name in apn:
                 apn[name] = value
-        return []
     return []
 
 
