@@ -191,25 +191,27 @@ namespace FenroRex
                 if (serialPort1 != null && serialPort1.IsOpen)
                 {
                     serialPort1.Close();
-                    bConnect.Enabled = true;
-                    bDisconnect.Enabled = false;
-                    comboBoxPorts.Enabled = true;
                 }
             }
             catch (Exception ex)
             {
                 MessageBox.Show("COM port close error: " + ex.Message);
             }
+
+            // Also when the port closed on its own or Close failed, so the user can reconnect
+            bConnect.Enabled = true;
+            bDisconnect.Enabled = false;
+            comboBoxPorts.Enabled = true;
         }
 
         /// <summary>
-        /// Called from the send thread and the receive thread. Invoke runs the body on the UI
-        /// thread and blocks the caller until it finishes.
+        /// Called from the send thread and the receive thread. BeginInvoke queues the body for the
+        /// UI thread and does not wait, so a Close on the UI thread cannot deadlock with the caller.
         /// </summary>
         private void AppendColoredText(string text, Color color)
         {
-            // Invoke pre zabezpečenie thread-safe operácie
-            richTextBoxCom.Invoke(new Action(() =>
+            // BeginInvoke pre zabezpečenie thread-safe operácie
+            richTextBoxCom.BeginInvoke(new Action(() =>
             {
                 int start = richTextBoxCom.TextLength;
                 richTextBoxCom.AppendText(text);

@@ -1,6 +1,7 @@
 using System.Drawing;
 using System.IO.Ports;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -42,6 +43,13 @@ namespace FenroRex.Tests
             int length = Raw.TextLength;
             WaitFor(() => false, 1500);
             Assert.Equal(length, Raw.TextLength);
+
+            // A port that closed on its own, as when the device is unplugged
+            Connect("/dev/ttyUSB0");
+            ((SerialPort)typeof(Form1).GetField("serialPort1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)).Close();
+            Get<Button>("bDisconnect").PerformClick();
+            Assert.True(Get<Button>("bConnect").Enabled);
+            Assert.True(Get<ComboBox>("comboBoxPorts").Enabled);
         }
 
         [Fact]
