@@ -79,7 +79,7 @@ namespace FenroRex
             //
             // Connect Button
             //
-            bConnect.Anchor = ((AnchorStyles)((AnchorStyles.Top | AnchorStyles.Right)));
+            bConnect.Anchor = AnchorStyles.Top | AnchorStyles.Right;
             bConnect.Location = new Point(699, 11);
             bConnect.Name = "bConnect";
             bConnect.Size = new Size(86, 23);
@@ -120,7 +120,7 @@ namespace FenroRex
             //
             // Disconnect Button
             //
-            bDisconnect.Anchor = ((AnchorStyles)((AnchorStyles.Top | AnchorStyles.Right)));
+            bDisconnect.Anchor = AnchorStyles.Top | AnchorStyles.Right;
             bDisconnect.Enabled = false;
             bDisconnect.Location = new Point(806, 11);
             bDisconnect.Name = "bDisconnect";
@@ -228,7 +228,7 @@ namespace FenroRex
             //
             // Send Button
             //
-            bSend.Anchor = ((AnchorStyles)((AnchorStyles.Top | AnchorStyles.Right)));
+            bSend.Anchor = AnchorStyles.Top | AnchorStyles.Right;
             bSend.Location = new Point(172, 122);
             bSend.Name = "bSend";
             bSend.Size = new Size(86, 23);
@@ -256,7 +256,7 @@ namespace FenroRex
             //
             // Read Button
             //
-            bReadAPN.Anchor = ((AnchorStyles)((AnchorStyles.Top | AnchorStyles.Right)));
+            bReadAPN.Anchor = AnchorStyles.Top | AnchorStyles.Right;
             bReadAPN.Location = new Point(8, 122);
             bReadAPN.Name = "bReadAPN";
             bReadAPN.Size = new Size(86, 23);
@@ -360,9 +360,7 @@ namespace FenroRex
             //
             // GroupBox3 - RAW data
             //
-            groupBox3.Anchor = ((AnchorStyles)((((AnchorStyles.Top | AnchorStyles.Bottom) 
-                        | AnchorStyles.Left) 
-                        | AnchorStyles.Right)));
+            groupBox3.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
             groupBox3.Controls.Add(richTextBoxCom);
             groupBox3.Location = new Point(579, 48);
             groupBox3.Name = "groupBox3";
