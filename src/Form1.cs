@@ -319,7 +319,7 @@ namespace FenroRex
                     if (!str.Contains("server"))
                     {
                         // Starts a new log line before each bracketed section marker.
-                        string s = str.Replace("[", "\r\n" + "[");
+                        string s = str.Replace("[", "\r\n[");
 
                         AppendColoredText(s + "\r\n", Color.Blue);
                     }
@@ -404,10 +404,10 @@ namespace FenroRex
                                 string result = splitstr[1];
 
                                 // Ak chceme odstráni? v?etko za ?iarkou ';'
-                                int commaIndex = result.IndexOf(';');
-                                if (commaIndex != -1)
+                                int semicolonIndex = result.IndexOf(';');
+                                if (semicolonIndex != -1)
                                 {
-                                    result = result.Substring(0, commaIndex);
+                                    result = result.Substring(0, semicolonIndex);
                                 }
                                 GSM_status = Convert.ToUInt32(result, 16);
                             }
@@ -420,10 +420,10 @@ namespace FenroRex
                                 string result = splitstr[1];
 
                                 // Ak chceme odstrániť všetko za čiarkou ';'
-                                int commaIndex = result.IndexOf(';');
-                                if (commaIndex != -1)
+                                int semicolonIndex = result.IndexOf(';');
+                                if (semicolonIndex != -1)
                                 {
-                                    result = result.Substring(0, commaIndex);
+                                    result = result.Substring(0, semicolonIndex);
                                 }
                                 GPS_status = Convert.ToUInt32(result, 16);
                             }
