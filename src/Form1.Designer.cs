@@ -12,9 +12,9 @@ namespace FenroRex
         private System.ComponentModel.IContainer components = null;
 
         /// <summary>
-        /// Vy?isti? v?etky používané prostriedky.
+        /// Vyčistiť všetky používané prostriedky.
         /// </summary>
-        /// <param name="disposing">hodnota true, ak sa majú spravova? prostriedky; inak false.</param>
+        /// <param name="disposing">hodnota true, ak sa majú spravovať prostriedky; inak false.</param>
         protected override void Dispose(bool disposing)
         {
             if (disposing && (components != null))
@@ -339,7 +339,7 @@ namespace FenroRex
             label7.Text = "Serial number:";
             label7.TextAlign = ContentAlignment.MiddleRight;
             //
-            // Firmawe
+            // Firmware
             //
             tbFW.Location = new Point(119, 19);
             tbFW.MaxLength = 31;

@@ -75,7 +75,7 @@ namespace FenroRex
                 lStatus.Text = "Disconnected";
                 ComPortError = 0;
 
-                // Kontrola, ?i sa zmenil zoznam portov
+                // Kontrola, či sa zmenil zoznam portov
                 var currentPorts = SerialPort.GetPortNames();
                 // The list is reloaded only when it changes, because reloading resets the
                 // selection every second.
@@ -182,7 +182,7 @@ namespace FenroRex
             // ends the thread.
             if (sendThread != null && sendThread.IsAlive)
             {
-                if (!sendThread.Join(500)) // Po?kaj max 500ms, potom thread aj tak skon?i
+                if (!sendThread.Join(500)) // Počkaj max 500ms, potom thread aj tak skončí
                     sendThread.Abort();
             }
 
@@ -221,7 +221,7 @@ namespace FenroRex
                 // the end.
                 richTextBoxCom.Select(start, end - start);
                 richTextBoxCom.SelectionColor = color;
-                richTextBoxCom.SelectionLength = 0; // Zru?í výber
+                richTextBoxCom.SelectionLength = 0; // Zruší výber
                 richTextBoxCom.SelectionStart = richTextBoxCom.TextLength;
                 richTextBoxCom.ScrollToCaret(); // Scrollne späť na koniec
             }));
@@ -269,7 +269,7 @@ namespace FenroRex
 
                         AppendColoredText("\r\n" + TxComBuff, Color.Red);
 
-                        // Odoslanie po?iadavky CMD=INF
+                        // Odoslanie požiadavky CMD=INF
                         serialPort1.Write(TxComBuff);
 
                         // The flag is checked after the write, so the APN command goes out on the
@@ -286,7 +286,7 @@ namespace FenroRex
             }
             catch (ThreadAbortException)
             {
-                // Nepotrebujeme zvláš? riešenie, thread je abortovaný
+                // Nepotrebujeme zvlášť riešenie, thread je abortovaný
                 return;
             }
             catch (Exception ex)
@@ -324,7 +324,7 @@ namespace FenroRex
                         AppendColoredText(s + "\r\n", Color.Blue);
                     }
 
-                    // Musíme rozdeli? podretazce vytvorené pri Split(' ')
+                    // Musíme rozdeliť podretazce vytvorené pri Split(' ')
                     string[] splitstr = str.Split('=');
 
                     if (str.Contains("[FW]"))
@@ -403,7 +403,7 @@ namespace FenroRex
                             {
                                 string result = splitstr[1];
 
-                                // Ak chceme odstráni? v?etko za ?iarkou ';'
+                                // Ak chceme odstrániť všetko za bodkočiarkou ';'
                                 int semicolonIndex = result.IndexOf(';');
                                 if (semicolonIndex != -1)
                                 {
@@ -419,7 +419,7 @@ namespace FenroRex
                             {
                                 string result = splitstr[1];
 
-                                // Ak chceme odstrániť všetko za čiarkou ';'
+                                // Ak chceme odstrániť všetko za bodkočiarkou ';'
                                 int semicolonIndex = result.IndexOf(';');
                                 if (semicolonIndex != -1)
                                 {
